@@ -298,6 +298,26 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             }
         }
 
+        /// <summary>
+        /// Hands the bookmark to the update of its kind when the shape is of the matching kind; any
+        /// other pair is left as it is.
+        /// </summary>
+        private static void UpdateBookmark(Presentation presentation, ISlide slide, Shape shape, Bookmark bookmark, List<long> generatedSlideIds)
+        {
+            if (bookmark is ElementPropertyBookmark elementPropertyBookmark && shape is IAutoShape autoShape)
+            {
+                UpdateElementPropertyBookmark(presentation, slide, autoShape, elementPropertyBookmark);
+            }
+            else if (bookmark is ImageBookmark imageBookmark && shape is PictureFrame pictureFrame)
+            {
+                UpdateImageBookmark(presentation, slide, pictureFrame, imageBookmark);
+            }
+            else if (bookmark is QueryGridBookmark queryGridBookmark && shape is Table table)
+            {
+                UpdateQueryGridBookmark(presentation, slide, table, queryGridBookmark, generatedSlideIds);
+            }
+        }
+
         private static void UpdateElementPropertyBookmark(Presentation presentation, ISlide slide, IAutoShape autoShape, ElementPropertyBookmark bookmark)
         {
             SetTextContent(autoShape.TextFrame, bookmark.Content);

@@ -241,12 +241,9 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
         {
             Bitmap image;
 
-            using (MemoryStream ms = new MemoryStream(imageBytes))
-            {
-                // Bitmap needs its stream open for its whole life, yet this one is closed once the
-                // constructor returns.
-                image = new Bitmap(ms);
-            }
+            // Bitmap needs its stream open for its whole life, so the stream is left open.
+            MemoryStream ms = new MemoryStream(imageBytes);
+            image = new Bitmap(ms);
 
             return image;
         }
