@@ -2,6 +2,7 @@
 namespace Aspose.Slides
 {
     using System;
+    using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.Serialization;
@@ -107,6 +108,6 @@ namespace Aspose.Slides
 
         public IEnumerator<IRow> GetEnumerator() => rows.GetEnumerator();
 
-        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
