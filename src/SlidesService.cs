@@ -229,6 +229,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                     }
                 }
             }
+            image.Dispose();
 
             // When two colours tie, the order of the dictionary decides which one wins.
             var dominant = colorCodes.OrderByDescending(pair => pair.Value).FirstOrDefault().Key;
