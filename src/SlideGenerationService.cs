@@ -70,7 +70,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                     // A shape counts as a bookmark if its name matches a mapped name, ignoring
                     // case, or is wrapped in braces, such as "{a\b[c]}".
                     var isMappedBookmark = mappedBookmarkNames.Any(b => string.Equals(bookmarkName, b, StringComparison.InvariantCultureIgnoreCase));
-                    if (!isMappedBookmark && !(bookmarkName.StartsWith("{") && bookmarkName.EndsWith("}")))
+                    if (!isMappedBookmark && !(bookmarkName.StartsWith(BookmarkConstants.BOOKMARK_BEGIN) && bookmarkName.EndsWith(BookmarkConstants.BOOKMARK_END)))
                     {
                         continue;
                     }
@@ -88,7 +88,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                     if (!isMappedBookmark)
                     {
                         // Remove { }
-                        bookmarkContent = bookmarkName.Substring("{".Length, bookmarkName.Length - "{".Length - "}".Length);
+                        bookmarkContent = bookmarkName.Substring(BookmarkConstants.BOOKMARK_BEGIN.Length, bookmarkName.Length - BookmarkConstants.BOOKMARK_BEGIN.Length - BookmarkConstants.BOOKMARK_END.Length);
                     }
 
                     // Read bookmark
@@ -146,7 +146,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
 
             // Backslash-separated segments; empty segments are dropped, so "\\" alone gives no
             // bookmark.
-            var splittedInfo = bookmarkContent.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
+            var splittedInfo = bookmarkContent.Split(new string[] { BookmarkConstants.BOOKMARK_PATH_DELIMITER }, StringSplitOptions.RemoveEmptyEntries);
             if (splittedInfo.Length == 0)
             {
                 return false;
@@ -204,22 +204,22 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             navigationPath = null;
             parameter = string.Empty;
 
-            if (bookmarkContent.EndsWith("]"))
+            if (bookmarkContent.EndsWith(BookmarkConstants.BOOKMARK_PARAMETER_END))
             {
-                var indexOfLastParameter = bookmarkContent.LastIndexOf("[");
+                var indexOfLastParameter = bookmarkContent.LastIndexOf(BookmarkConstants.BOOKMARK_PARAMETER_BEGIN);
                 if (indexOfLastParameter < 0)
                 {
                     return false;
                 }
 
-                var indexOfFunctionOpeningBracket = indexOfLastParameter + "[".Length;
-                parameter = bookmarkContent.Substring(indexOfFunctionOpeningBracket, bookmarkContent.Length - indexOfFunctionOpeningBracket - "]".Length);
+                var indexOfFunctionOpeningBracket = indexOfLastParameter + BookmarkConstants.BOOKMARK_PARAMETER_BEGIN.Length;
+                parameter = bookmarkContent.Substring(indexOfFunctionOpeningBracket, bookmarkContent.Length - indexOfFunctionOpeningBracket - BookmarkConstants.BOOKMARK_PARAMETER_END.Length);
                 navigationPathString = bookmarkContent.Substring(0, indexOfLastParameter);
             }
 
             if (!string.IsNullOrWhiteSpace(navigationPathString))
             {
-                navigationPath = navigationPathString.Split(new string[] { "\\" }, StringSplitOptions.RemoveEmptyEntries);
+                navigationPath = navigationPathString.Split(new string[] { BookmarkConstants.BOOKMARK_PATH_DELIMITER }, StringSplitOptions.RemoveEmptyEntries);
             }
 
             return true;
