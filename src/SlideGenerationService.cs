@@ -242,7 +242,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             }
 
             // Without a path, the bookmark carries only the parameter.
-            bookmark = navigationPath == null || !navigationPath.Any() ? (Bookmark)new ElementPropertyBookmark(bookmarkName, parameter) :
+            bookmark = navigationPath == null || !navigationPath.Any() ? new ElementPropertyBookmark(bookmarkName, parameter) :
                                                                                new ElementPropertyBookmark(bookmarkName, navigationPath.ToList(), parameter);
 
             return true;

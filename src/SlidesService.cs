@@ -124,12 +124,12 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                     else
                     {
                         // Clone shapes from previous box
-                        shapeBox = (IShape)slide.Shapes.AddClone(shapeBox);
+                        shapeBox = slide.Shapes.AddClone(shapeBox);
 
                         // Cloning the previous boxes keeps the template styling for every item
                         // without a fresh layout.
-                        descrShape = (IShape)slide.Shapes.AddClone(descrShape);
-                        iconShape = (IShape)slide.Shapes.AddClone(iconShape);
+                        descrShape = slide.Shapes.AddClone(descrShape);
+                        iconShape = slide.Shapes.AddClone(iconShape);
 
                         // Increment column/row depending on index
                         if (x % 5 == 0)
