@@ -331,9 +331,6 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                 return;
             }
 
-            var oldWidth = pictureFrame.Width;
-            var oldHeight = pictureFrame.Height;
-
             // lock picture shape aspect ratio of scaled image
             pictureFrame.ShapeLock.AspectRatioLocked = true;
 

@@ -232,21 +232,16 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             image.Dispose();
 
             // When two colours tie, the order of the dictionary decides which one wins.
-            var dominant = colorCodes.OrderByDescending(pair => pair.Value).FirstOrDefault().Key;
-            return dominant;
+            return colorCodes.OrderByDescending(pair => pair.Value).FirstOrDefault().Key;
         }
 
 
         // convert the bytes array to an Image object
         private static Bitmap GetImageFromBytes(byte[] imageBytes)
         {
-            Bitmap image;
-
             // Bitmap needs its stream open for its whole life, so the stream is left open.
             MemoryStream ms = new MemoryStream(imageBytes);
-            image = new Bitmap(ms);
-
-            return image;
+            return new Bitmap(ms);
         }
 
     }
