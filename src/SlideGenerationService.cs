@@ -108,30 +108,28 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
         private static bool TryCreateBookmark(Shape shape, string bookmarkName, string bookmarkContent, bool isMappedBookmark, out Bookmark bookmark)
         {
             bookmark = null;
+            try
             {
-                try
+                if (shape is Table)
                 {
-                    if (shape is Table)
-                    {
-                        return TryCreateQueryGridBookmark(bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
-                    }
-
-                    if (shape is AutoShape)
-                    {
-                        return TryCreateElementPropertyBookmark(bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
-                    }
-
-                    if (shape is PictureFrame pictureFrame)
-                    {
-                        return TryCreateImageBookmark(pictureFrame, bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
-                    }
+                    return TryCreateQueryGridBookmark(bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
                 }
-                catch (Exception)
+
+                if (shape is AutoShape)
                 {
-                    // ignored
+                    return TryCreateElementPropertyBookmark(bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
                 }
-                return false;
+
+                if (shape is PictureFrame pictureFrame)
+                {
+                    return TryCreateImageBookmark(pictureFrame, bookmarkName, bookmarkContent, isMappedBookmark, out bookmark);
+                }
             }
+            catch (Exception)
+            {
+                // ignored
+            }
+            return false;
         }
 
         private static bool TryCreateQueryGridBookmark(string bookmarkName, string bookmarkContent, bool isMappedBookmark, out Bookmark bookmark)
