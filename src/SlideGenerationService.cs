@@ -57,9 +57,9 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                     continue;
                 }
 
-                foreach (var BaseShape in slide.Shapes)
+                foreach (var baseShape in slide.Shapes)
                 {
-                    var shape = (Shape)BaseShape;
+                    var shape = (Shape)baseShape;
 
                     var bookmarkName = shape.Name;
                     if (string.IsNullOrWhiteSpace(bookmarkName))
@@ -204,15 +204,15 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
 
             if (bookmarkContent.EndsWith(BookmarkConstants.BOOKMARK_PARAMETER_END))
             {
-                var indexOfLastParameter = bookmarkContent.LastIndexOf(BookmarkConstants.BOOKMARK_PARAMETER_BEGIN);
-                if (indexOfLastParameter < 0)
+                var indexOfOpeningBracket = bookmarkContent.LastIndexOf(BookmarkConstants.BOOKMARK_PARAMETER_BEGIN);
+                if (indexOfOpeningBracket < 0)
                 {
                     return false;
                 }
 
-                var indexOfFunctionOpeningBracket = indexOfLastParameter + BookmarkConstants.BOOKMARK_PARAMETER_BEGIN.Length;
-                parameter = bookmarkContent.Substring(indexOfFunctionOpeningBracket, bookmarkContent.Length - indexOfFunctionOpeningBracket - BookmarkConstants.BOOKMARK_PARAMETER_END.Length);
-                navigationPathString = bookmarkContent.Substring(0, indexOfLastParameter);
+                var indexOfParameter = indexOfOpeningBracket + BookmarkConstants.BOOKMARK_PARAMETER_BEGIN.Length;
+                parameter = bookmarkContent.Substring(indexOfParameter, bookmarkContent.Length - indexOfParameter - BookmarkConstants.BOOKMARK_PARAMETER_END.Length);
+                navigationPathString = bookmarkContent.Substring(0, indexOfOpeningBracket);
             }
 
             if (!string.IsNullOrWhiteSpace(navigationPathString))
@@ -282,9 +282,9 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                 // find bookmarks on slide
                 var shapes = slide.Shapes.ToList();
 
-                foreach (var BaseShape in shapes)
+                foreach (var baseShape in shapes)
                 {
-                    var shape = (Shape)BaseShape;
+                    var shape = (Shape)baseShape;
                     var shapeName = shape.Name;
                     if (!bookmarksByShapeName.TryGetValue(shapeName, out var bookmark))
                     {
@@ -333,8 +333,8 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             pictureFrame.ShapeLock.AspectRatioLocked = true;
 
             // set new picture
-            var existingPPTImage = pictureFrame.PictureFormat?.Picture?.Image;
-            if (existingPPTImage == null)
+            var existingPptImage = pictureFrame.PictureFormat?.Picture?.Image;
+            if (existingPptImage == null)
             {
                 // create new image and make it occupy the frame
                 var newPptImage = presentation.Images.AddImage(bookmark.Content);
@@ -343,7 +343,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
             }
 
             // reuse existing picture frame 
-            existingPPTImage.ReplaceImage(bookmark.Content);
+            existingPptImage.ReplaceImage(bookmark.Content);
         }
 
         private static void UpdateQueryGridBookmark(Presentation presentation, ISlide slide, Table table, QueryGridBookmark bookmark, List<long> generatedSlideIds)

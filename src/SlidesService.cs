@@ -90,10 +90,10 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
                         // and WorkStreamIcon, or reading their positions throws.
                         slide = presentation.Slides.InsertEmptySlide(presentation.Slides.Count, slideSample);
 
-                        var title1Shape = slide.Shapes.FirstOrDefault(s => s.Name == "Title");
-                        if (title1Shape != null)
+                        var titleShape = slide.Shapes.FirstOrDefault(s => s.Name == "Title");
+                        if (titleShape != null)
                         {
-                            ((IAutoShape)title1Shape).TextFrame.Text = title;
+                            ((IAutoShape)titleShape).TextFrame.Text = title;
                         }
 
                         // Add section on first slide
