@@ -266,7 +266,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex
 
         private static void UpdateBookmarks(SlidePresentation presentation, Dictionary<string, Bookmark> bookmarksByShapeName, List<long> generatedSlideIds)
         {
-            // iterate over both copies of each slide in case new slides are inserted with table
+            // iterate over a copy of the slide list, as continuation slides are inserted for tables
             var slides = presentation.AsposePresentation.Slides.ToList();
 
             foreach (var slide in slides)

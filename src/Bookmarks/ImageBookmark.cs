@@ -19,7 +19,7 @@ namespace Ixtevo.Objectif.Components.DocumentComposerComponent.ZennoMex.Bookmark
 
         public List<string> NavigationPath { get; set; }
         /// <summary>
-        /// Extra parameter for the image, read by code not shown here.
+        /// The trailing "[...]" of the bookmark's name, for the caller that fills Content.
         /// </summary>
         public string Parameter { get; set; }
         /// <summary>
